@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class LensSelection : MonoBehaviour {
+    public int lensType;
+
+    void OnClick() {      
+        LensHandler.SelectLens(lensType);
+        
+    }
+}

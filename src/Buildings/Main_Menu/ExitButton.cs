@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class ExitButton : MonoBehaviour {
+    void OnMouseDown() {
+        Debug.Log("EXIT");
+    }
+}

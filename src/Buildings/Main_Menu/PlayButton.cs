@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class PlayButton : MonoBehaviour {
+    void OnMouseDown() {
+        Debug.Log("PLAY");
+        Application.LoadLevelAsync(1);
+    }
+
+}
