@@ -1,0 +1,6 @@
+// Stand-in for the Unity engine.
+namespace UnityEngine;
+
+public struct Quaternion {
+    public static Quaternion identity { get { return new Quaternion(); } }
+}

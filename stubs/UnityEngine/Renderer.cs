@@ -1,0 +1,6 @@
+// Stand-in for the Unity engine.
+namespace UnityEngine;
+
+public class Renderer : Component {
+    public Material material = new Material();
+}

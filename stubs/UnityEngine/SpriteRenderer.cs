@@ -1,0 +1,6 @@
+// Stand-in for the Unity engine.
+namespace UnityEngine;
+
+public class SpriteRenderer : Renderer {
+    public Sprite sprite;
+}
