@@ -3,5 +3,6 @@ using UnityEngine;
 public class ExitButton : MonoBehaviour {
     void OnMouseDown() {
         Debug.Log("EXIT");
+        Application.Quit();
     }
 }

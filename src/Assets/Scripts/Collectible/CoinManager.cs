@@ -20,5 +20,6 @@ public class CoinManager : MonoBehaviour {
     }
 
     private void _UpdateCoinLabel() {
+        coinLabel.GetComponent<UILabel>().text = "x" + coinAmount;
     }
 }
