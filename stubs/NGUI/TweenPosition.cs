@@ -7,7 +7,7 @@ public class TweenPosition : UITweener {
         set { transform.position = value; }
     }
 
-    public static TweenPosition Begin(GameObject go, float duration, Vector3 pos) {
-        return Begin<TweenPosition>(go, duration, pos);
+    public static void Begin(GameObject go, float duration, Vector3 pos) {
+        Begin<TweenPosition>(go, duration, pos);
     }
 }

@@ -7,7 +7,7 @@ public class TweenScale : UITweener {
         set { transform.localScale = value; }
     }
 
-    public static TweenScale Begin(GameObject go, float duration, Vector3 scale) {
-        return Begin<TweenScale>(go, duration, scale);
+    public static void Begin(GameObject go, float duration, Vector3 scale) {
+        Begin<TweenScale>(go, duration, scale);
     }
 }

@@ -7,13 +7,12 @@ public abstract class UITweener : MonoBehaviour {
 
     protected abstract Vector3 value { get; set; }
 
-    protected static T Begin<T>(GameObject go, float duration, Vector3 to) where T : UITweener, new() {
+    protected static void Begin<T>(GameObject go, float duration, Vector3 to) where T : UITweener, new() {
         T tween = go.GetComponent<T>() ?? go.AddComponent<T>();
         tween.from = tween.value;
         tween.to = to;
         tween.duration = duration;
         tween.elapsed = 0f;
-        return tween;
     }
 
     void Update() {

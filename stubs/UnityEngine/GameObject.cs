@@ -8,7 +8,7 @@ public class GameObject : Object {
     public static List<GameObject> all = new List<GameObject>();
     internal static List<GameObject> waking = new List<GameObject>();
     internal List<Component> components = new List<Component>();
-    public string tag = "Untagged";
+    public string tag;
     public Transform transform;
     public bool activeSelf = true;
 
@@ -74,9 +74,8 @@ public class GameObject : Object {
 
     public static void RunFrame() {
         Time.time += Time.deltaTime;
-        GameObject[] woken = waking.ToArray();
-        waking.Clear();
-        foreach (GameObject g in woken) {
+        foreach (GameObject g in waking.ToArray()) {
+            waking.Remove(g);
             g.Wake();
         }
         foreach (string message in new[] { "FixedUpdate", "Update" }) {

@@ -29,3 +29,8 @@ public static class Input {
         down.Clear();
     }
 }
+
+public enum KeyCode {
+    Space,
+    Mouse1
+}

@@ -2,13 +2,13 @@
 namespace UnityEngine;
 
 public static class Screen {
-    public static int width = 1024, height = 768;
-    public static bool fullScreen = true;
+    public static int width, height;
+    public static bool fullScreen;
 
     public static void SetResolution(int width, int height, bool fullscreen) {
         Screen.width = width;
         Screen.height = height;
         fullScreen = fullscreen;
-        System.Console.WriteLine("Window: " + width + " x " + height + (fullscreen ? ", full screen" : ", not full screen"));
+        System.Console.WriteLine("Window: " + width + " x " + height + ", full screen " + fullscreen);
     }
 }

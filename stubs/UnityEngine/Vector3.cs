@@ -1,9 +1,18 @@
 // Stand-in for the Unity engine.
 namespace UnityEngine;
 
+public struct Vector2 {
+    public float x, y;
+
+    public Vector2(float x, float y) {
+        this.x = x;
+        this.y = y;
+    }
+}
+
 public struct Vector3 {
     public float x, y, z;
-    public static Vector3 zero { get { return new Vector3(0f, 0f, 0f); } }
+    public static Vector3 zero;
 
     public Vector3(float x, float y, float z) {
         this.x = x;
@@ -24,6 +33,10 @@ public struct Vector3 {
     }
 
     public override string ToString() {
-        return "(" + x.ToString("0.##") + ", " + y.ToString("0.##") + ", " + z.ToString("0.##") + ")";
+        return string.Format("({0:0.##}, {1:0.##}, {2:0.##})", x, y, z);
     }
+}
+
+public struct Quaternion {
+    public static Quaternion identity;
 }

@@ -1,6 +1,0 @@
-// Stand-in for the Unity engine.
-namespace UnityEngine;
-
-public class SpriteRenderer : Renderer {
-    public Sprite sprite;
-}
