@@ -1,5 +1,4 @@
-// The host, in place of Unity's scenes and player: builds the levels from the game's classes, runs frames,
-// and turns typed commands into the input and contact messages Unity would send.
+// The host, in place of Unity's scenes and player: builds the levels, runs frames, sends input and contacts.
 using System;
 using UnityEngine;
 
@@ -55,18 +54,13 @@ public static class Host {
         GameManager gameManager = Make("GameManager").AddComponent<GameManager>();
         gameManager.KeysIcon = Make("KeysIcon");
         gameManager.KeysAmountLabel = Make("KeysLabel").AddComponent<UILabel>();
-        GameObject coinLabel = Make("CoinLabel");
-        coinLabel.AddComponent<UILabel>();
-        Make("CoinManager").AddComponent<CoinManager>().coinLabel = coinLabel;
+        Make("CoinManager").AddComponent<CoinManager>().coinLabel = Make("CoinLabel").AddComponent<UILabel>().gameObject;
 
         Make("Flower", 3f).AddComponent<FlowerScript>().flowerParticlePrefab = new GameObject("FlowerParticle", false);
-        GameObject key = Make("Key", 5f);
-        key.AddComponent<BoxCollider2D>();
-        key.AddComponent<KeyObject>();
+        Make("Key", 5f).AddComponent<KeyObject>();
         Make("Door", 7f).AddComponent<KeyDoor>();
         Make("Spikes", 9f).AddComponent<SpikeScript>().posReSpawn = Make("RespawnPoint", -2f).transform;
-        GameObject exitGate = Make("TeleportGateExit", 20f, 15f);
-        exitGate.AddComponent<TeleportGate>();
+        TeleportGate exitGate = Make("TeleportGateExit", 20f, 15f).AddComponent<TeleportGate>();
         TeleportGate enterGate = Make("TeleportGateEnter", 12f).AddComponent<TeleportGate>();
         enterGate.gointToFloor = 1;
         enterGate.gateTransform = exitGate.transform;
@@ -77,18 +71,16 @@ public static class Host {
         lensHandler.lensButtons = new GameObject[4];
         for (int i = 0; i < 4; i++) {
             GameObject lens = lensHandler.Lenses[i] = Make(lensNames[i]);
-            lens.transform.parent = lensHandler.transform;
             lens.AddComponent<BoxCollider2D>();
             lens.AddComponent<LensCollision>();
-            lensHandler.lensButtons[i] = Make(lensNames[i] + "Button");
-            lensHandler.lensButtons[i].AddComponent<LensSelection>().lensType = i;
+            (lensHandler.lensButtons[i] = Make(lensNames[i] + "Button")).AddComponent<LensSelection>().lensType = i;
         }
 
         Platform("Platform", 4f).transform.localScale.y = 2f;
         PlatformScript bridge = Platform("Bridge", 6f);
         bridge.gameObject.AddComponent<BoxCollider2D>();
         bridge.isBridge = true;
-        bridge.Bridge1Sprite = bridge.spriteRenderer.sprite;
+        bridge.Bridge1Sprite = bridge.spriteRenderer.sprite = new Sprite { name = "Bridge1" };
         bridge.Bridge2Sprite = new Sprite { name = "Bridge2" };
 
         GroundGenerator ground = Make("GroundGenerator", -8f, -4f).AddComponent<GroundGenerator>();
@@ -111,8 +103,6 @@ public static class Host {
     public static void Do(string line) {
         string[] w = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
         switch (w.Length > 0 ? w[0] : "") {
-            case "":
-                break;
             case "frames":
                 for (int i = int.Parse(w[1]); i > 0; i--) {
                     GameObject.RunFrame();
@@ -147,30 +137,15 @@ public static class Host {
                 }
                 break;
             case "show":
-                GameObject shown = Find(w[1]);
-                if (shown != null) {
-                    Show(shown);
+                GameObject g = Find(w[1]);
+                UILabel label = g?.GetComponent<UILabel>();
+                Renderer renderer = g?.GetComponent<Renderer>();
+                if (g != null) {
+                    Console.WriteLine(g.name + ": active, at " + g.transform.position + ", scale " + g.transform.localScale
+                        + (label != null ? ", label " + label.text : "")
+                        + (renderer is SpriteRenderer s ? ", sprite " + s.sprite.name : renderer != null ? ", texture offset " + renderer.material.mainTextureOffset.x : ""));
                 }
                 break;
-            default:
-                Console.WriteLine("Unknown command: " + w[0]);
-                break;
         }
-    }
-
-    static void Show(GameObject g) {
-        UILabel label = g.GetComponent<UILabel>();
-        Renderer renderer = g.GetComponent<Renderer>();
-        string text = g.name + ": active, at " + g.transform.position + ", scale " + g.transform.localScale;
-        if (label != null) {
-            text += ", label " + label.text;
-        }
-        if (renderer is SpriteRenderer spriteRenderer) {
-            text += ", sprite " + spriteRenderer.sprite.name;
-        }
-        else if (renderer != null) {
-            text += ", texture offset " + renderer.material.mainTextureOffset.x;
-        }
-        Console.WriteLine(text);
     }
 }
