@@ -175,10 +175,10 @@ public class JobTests {
     [Fact]
     public void LevelDataPlacesABlockForEachItemAndNoneWithoutTheFile() {
         Assert.Equal("(-8.3, -3, 0) (-7.05, -3, 0) (-5.8, -1.75, 0) (-3.3, -0.5, 0)", Positions("Block(Clone)"));
-        string dataPath = Application.dataPath;
-        Application.dataPath = Directory.CreateTempSubdirectory().FullName;
+        string path = Application.streamingAssetsPath;
+        Application.streamingAssetsPath = Directory.CreateTempSubdirectory().FullName;
         Load(1);
-        Application.dataPath = dataPath;
+        Application.streamingAssetsPath = path;
         Assert.Empty(Positions("Block(Clone)"));
     }
 }

@@ -2,7 +2,7 @@
 namespace UnityEngine;
 
 public static class Application {
-    public static string dataPath = System.AppContext.BaseDirectory + "Assets";
+    public static string streamingAssetsPath = System.AppContext.BaseDirectory + "Assets/StreamingAssets";
     public static System.Action[] levels;
     public static bool hasQuit;
 

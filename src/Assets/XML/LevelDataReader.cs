@@ -17,7 +17,7 @@ public class LevelDataReader : MonoBehaviour {
     }
 
     public void LoadFromXml() {
-        string filePath = Application.dataPath + "/XML/leveldata.xml";
+        string filePath = Application.streamingAssetsPath + "/leveldata.xml";
         XmlDocument xmlDoc = new XmlDocument();
         xmlDoc.XmlResolver = null;
         if (File.Exists(filePath)) {
