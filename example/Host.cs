@@ -62,7 +62,7 @@ public static class Host {
         Make("Spikes", 9f).AddComponent<SpikeScript>().posReSpawn = Make("RespawnPoint", -2f).transform;
         TeleportGate exitGate = Make("TeleportGateExit", 20f, 15f).AddComponent<TeleportGate>();
         TeleportGate enterGate = Make("TeleportGateEnter", 12f).AddComponent<TeleportGate>();
-        enterGate.gointToFloor = 1;
+        enterGate.goingToFloor = 1;
         enterGate.gateTransform = exitGate.transform;
 
         LensHandler lensHandler = Make("LensHandler").AddComponent<LensHandler>();

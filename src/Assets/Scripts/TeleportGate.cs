@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class TeleportGate : MonoBehaviour {
     public Transform gateTransform;
-    public int gointToFloor;
+    public int goingToFloor;
     private float[] floorPos;
     private Vector3 newCameraPos;
 
@@ -14,7 +14,7 @@ public class TeleportGate : MonoBehaviour {
         if (gameObject.name == "TeleportGateEnter") {
             if (c.gameObject.tag == "Player") {
                 newCameraPos = Camera.main.transform.position;
-                newCameraPos.y = floorPos[gointToFloor];
+                newCameraPos.y = floorPos[goingToFloor];
                 Camera.main.transform.position = newCameraPos;
                 c.gameObject.transform.position = gateTransform.position;
 
