@@ -26,7 +26,7 @@ public class GameManager : MonoBehaviour {
             KeysIcon.SetActive(true);
             keyFoundFirstTime = false;
         }
-        Debug.Log("Found Key " + instance.keyAmount);
+        Debug.Log("Found Key " + keyAmount);
     }
 
     public static bool KeyUse() {

@@ -31,7 +31,7 @@ public class GroundGenerator : MonoBehaviour {
 
         //generate backgrounds
         for (int i = 0; i < BackgroundsToGenerate; i++) {
-            PosGenerateBackgroundCurr = PosGenerateStart + new Vector3(i * (BackgroundWidth), 0f, 0f);
+            PosGenerateBackgroundCurr = PosGenerateStart + new Vector3(i * BackgroundWidth, 0f, 0f);
             GameObject Background = Instantiate(BackgroundPrefab, PosGenerateBackgroundCurr + BackgroundZ, Quaternion.identity) as GameObject;
             Background.transform.parent = transform;
         }

@@ -23,11 +23,9 @@ public class LevelDataReader : MonoBehaviour {
         if (File.Exists(filePath)) {
             xmlDoc.Load(filePath);
             XmlNodeList levelList = xmlDoc.GetElementsByTagName("level");
-            XmlNodeList levelContent;
 
             foreach (XmlNode level in levelList) {
-                levelContent = level.ChildNodes;
-                foreach (XmlNode item in levelContent) { 
+                foreach (XmlNode item in level.ChildNodes) { 
                     x = float.Parse(item.Attributes["x"].Value);
                     y = float.Parse(item.Attributes["y"].Value);
 
